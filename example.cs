@@ -1,0 +1,4 @@
+#:project src
+using Substantive.WebUtilities;
+
+Console.WriteLine(TextContentUtils.Shorten(args[0], int.Parse(args[1])));
