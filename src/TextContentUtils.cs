@@ -1,3 +1,5 @@
+using System.Text.RegularExpressions;
+
 namespace Substantive.WebUtilities;
 
 public static class TextContentUtils
@@ -31,5 +33,46 @@ public static class TextContentUtils
         }
 
         return body.Trim() + ellipsis;
+    }
+
+    ///<summary>Generates a slug for use in URLs from a text, as configured by the options (default options if none).</summary>
+    public static string Slugify(string text, SlugifyOptions? options = null)
+    {
+        ArgumentNullException.ThrowIfNull(text);
+        options ??= new SlugifyOptions();
+
+        if (options.Decamelize)
+        {
+            text = Regex.Replace(text, @"(?<=\p{Ll})(?=\p{Lu})|(?<=\p{Lu})(?=\p{Lu}\p{Ll})", " ");
+        }
+        IEnumerable<string> words = Regex.Matches(text, @"[\p{L}\d]+")
+            .Select(match => match.Value)
+            .Where(word => !options.WordsToRemove.Contains(word, StringComparer.OrdinalIgnoreCase));
+        if (options.MaxWordCount > 0)
+        {
+            words = words.Take(options.MaxWordCount);
+        }
+        if (options.LowerCase)
+        {
+            words = words.Select(word => word.ToLowerInvariant());
+        }
+        if (options.EscapeUriCharacter)
+        {
+            words = words.Select(Uri.EscapeDataString);
+        }
+
+        string slug = string.Join(options.Delimiter, words);
+        if (options.MaxCharacters < 1 || slug.Length <= options.MaxCharacters)
+        {
+            return slug;
+        }
+
+        int lastDelimiter = slug.LastIndexOf(options.Delimiter, options.MaxCharacters);
+        if (lastDelimiter > 0)
+        {
+            return slug[..lastDelimiter];
+        }
+
+        return slug[..options.MaxCharacters];
     }
 }

@@ -12,4 +12,37 @@ public class TextContentUtilsTests
         Assert.Equal("..", TextContentUtils.Shorten("Short text", 2, "..."));
         Assert.Throws<ArgumentException>(() => TextContentUtils.Shorten("Short text", 0));
     }
+
+    [Fact]
+    public void Slugify()
+    {
+        Assert.Equal("hello-world", TextContentUtils.Slugify("Hello, World!"));
+        Assert.Throws<ArgumentNullException>(() => TextContentUtils.Slugify(null!));
+    }
+
+    [Fact]
+    public void SlugifySplitsAndRemovesWords()
+    {
+        Assert.Equal("get-html-parser-in-c", TextContentUtils.Slugify("getHTMLParser in C#"));
+        Assert.Equal("gethtmlparser-in-c", TextContentUtils.Slugify("getHTMLParser in C#", new() { Decamelize = false }));
+        Assert.Equal("art-war", TextContentUtils.Slugify("The Art of War", new() { WordsToRemove = ["the", "of"] }));
+    }
+
+    [Fact]
+    public void SlugifyCapsWordsAndCharacters()
+    {
+        const string eightWords = "one two three four five six seven eight";
+        Assert.Equal("one-two-three-four-five-six-seven", TextContentUtils.Slugify(eightWords));
+        Assert.Equal("one-two-three-four-five-six-seven-eight", TextContentUtils.Slugify(eightWords, new() { MaxWordCount = 0 }));
+        Assert.Equal("understanding-asynchronous", TextContentUtils.Slugify("Understanding asynchronous programming", new() { MaxCharacters = 26 }));
+        Assert.Equal("extra", TextContentUtils.Slugify("Extraordinary claims", new() { MaxCharacters = 5 }));
+    }
+
+    [Fact]
+    public void SlugifyEscapesAndKeepsDelimiterAndCase()
+    {
+        Assert.Equal("caf%C3%A9-ol%C3%A9", TextContentUtils.Slugify("Café Olé", new() { EscapeUriCharacter = true }));
+        Assert.Equal("café-olé", TextContentUtils.Slugify("Café Olé"));
+        Assert.Equal("Hello_World", TextContentUtils.Slugify("Hello World", new() { Delimiter = '_', LowerCase = false }));
+    }
 }
