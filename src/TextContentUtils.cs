@@ -73,6 +73,20 @@ public static class TextContentUtils
             return slug[..lastDelimiter];
         }
 
-        return slug[..options.MaxCharacters];
+        int end = options.MaxCharacters;
+        if (options.EscapeUriCharacter)
+        {
+            // Cut only before a whole escaped character: not inside "%XX", nor before a UTF-8 continuation byte.
+            int percent = slug.LastIndexOf('%', end - 1, Math.Min(end, 2));
+            if (percent >= 0)
+            {
+                end = percent;
+            }
+            while (end > 0 && slug[end] == '%' && "89AB".Contains(slug[end + 1]))
+            {
+                end -= 3;
+            }
+        }
+        return slug[..end];
     }
 }

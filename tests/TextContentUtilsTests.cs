@@ -42,6 +42,7 @@ public class TextContentUtilsTests
     public void SlugifyEscapesAndKeepsDelimiterAndCase()
     {
         Assert.Equal("caf%C3%A9-ol%C3%A9", TextContentUtils.Slugify("Café Olé", new() { EscapeUriCharacter = true }));
+        Assert.Equal("%D0%BC", TextContentUtils.Slugify("мир", new() { EscapeUriCharacter = true, MaxCharacters = 11 }));
         Assert.Equal("café-olé", TextContentUtils.Slugify("Café Olé"));
         Assert.Equal("Hello_World", TextContentUtils.Slugify("Hello World", new() { Delimiter = '_', LowerCase = false }));
     }
