@@ -28,8 +28,7 @@ public static class TextContentUtils
         int lastSpace = body.LastIndexOf(' ');
         if (lastSpace > 0)
         {
-            string atWord = body[..lastSpace];
-            return atWord.Trim() + ellipsis;
+            return body[..lastSpace].Trim() + ellipsis;
         }
 
         return body.Trim() + ellipsis;
